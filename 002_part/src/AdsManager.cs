@@ -223,8 +223,7 @@ public class AdsManager : MonoBehaviour
 	}
 	private void CallShareAfterDelay()
 	{
-		// Only Is_Shared is rechecked here, not Is_RewardShared.
-		if (!PlayerPrefs.HasKey (MyGamePrefs.Is_Shared)) {
+		if (!PlayerPrefs.HasKey (MyGamePrefs.Is_Shared) && !PlayerPrefs.HasKey(MyGamePrefs.Is_RewardShared)) {
 			NativePopUp.myScript.Show_Share();
 		}
 	}

@@ -99,9 +99,6 @@ public class BtnAct_AdsRelated : MonoBehaviour {
 
 	public void Call_FBWithOutId()
 	{
-		// CheckFConnect runs as soon as FB.Login returns, not after a login result. The callback
-		// is null.
-		FB.Login ("public_profile,email",null);
-		TrainSelectionHandler.Instance.CheckFConnect ();
+		FB.Login ("public_profile,email",TrainSelectionHandler.Instance.CheckFConnect);
 	}
 }
