@@ -13,7 +13,7 @@ public class AdsManager : MonoBehaviour
 	/// </summary>
 	void Awake()
 	{
-		myScript = this as AdsManager;	
+		myScript = this;
 		DontDestroyOnLoad(gameObject);
 	}
 
