@@ -44,14 +44,14 @@ public class FBLoginButton : MonoBehaviour
     /// Only "shareOnly" and "FBConnect_Login" act. Any other value, including the default, does
     /// nothing. IsShare is set before the delayed AfterClick reads it.
     /// </summary>
-    public void extClick(string aa = "aa")
+    public void extClick(string action = "")
     {
-        if (aa == "shareOnly")
+        if (action == "shareOnly")
         {
             IsShare = true;
 			Invoke("AfterClick",0.5f);
         }
-        else if (aa == "FBConnect_Login")
+        else if (action == "FBConnect_Login")
         {
             IsShare = false;
             Invoke("AfterClick", .5f);
@@ -83,7 +83,7 @@ public class FBLoginButton : MonoBehaviour
 
             if (ShowFriendsOnLoggedIn)
             {
-                FBMainMenu.ShoouldShowScores = true;
+                FBMainMenu.ShouldShowScores = true;
             }
 
             if (LoginEvent != null)

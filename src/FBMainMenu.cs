@@ -14,7 +14,7 @@ public class FBMainMenu : MonoBehaviour
 	public static bool IsFBPopupOpened;
 	public static bool IsShareOnLoggedIn;
 	public static bool OpenPopupOnLoggedIn;
-	public static bool ShoouldShowScores;
+	public static bool ShouldShowScores;
 
 	void Awake()
 	{

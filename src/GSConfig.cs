@@ -91,18 +91,18 @@ public class GSConfig : MonoBehaviour {
 
 	void OnEnable()
 	{
-		Prime31.GPGManager.authenticationSucceededEvent += authenticationSucceededEvent;
+		Prime31.GPGManager.authenticationSucceededEvent += HandleAuthenticationSucceededEvent;
 		Prime31.GPGManager.authenticationFailedEvent += HandleAuthenticationFailedEvent;
 	}
 
 	void OnDisable()
 	{
-		Prime31.GPGManager.authenticationSucceededEvent -= authenticationSucceededEvent;
+		Prime31.GPGManager.authenticationSucceededEvent -= HandleAuthenticationSucceededEvent;
 		Prime31.GPGManager.authenticationFailedEvent -= HandleAuthenticationFailedEvent;
 	}
     
 
-	private void authenticationSucceededEvent(string param) {
+	private void HandleAuthenticationSucceededEvent(string param) {
 		isSignG = true;
 	}
 
@@ -145,7 +145,7 @@ public class GSConfig : MonoBehaviour {
 		1,
 		4
 	};
-    public static void checkResqueAndBlockersAchievements()
+    public static void checkRescueAndBlockersAchievements()
     {
     }
 }
